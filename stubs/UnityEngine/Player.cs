@@ -62,7 +62,7 @@ namespace UnityEngine
 
 		public static void Wait (float seconds)
 		{
-			for (var end = time + seconds - FrameTime / 2; time < end && !quit;)
+			for (var end = time + seconds - FrameTime / 2; time < end;)
 				Frame ();
 		}
 
