@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// Drives every grooming step from trigger contacts; the same script sits on both "MK_Collider" and
-/// "M_Collider", and each block checks its own object name and the tool's name.
+/// "M_Collider". Every block checks the tool's name; only the shampoo and face blocks also check
+/// this object's name.
 /// </summary>
 public class MK_Collider : MonoBehaviour {
 
